@@ -522,9 +522,8 @@ public class DinoCollider : MonoBehaviour
             BloodClone.transform.parent = Obj.gameObject.transform;
             BloodClone.transform.localPosition = Vector3.zero;
             BloodClone.gameObject.SetActive(true);
-            // For people, Count_People is only increased after ForceObj, so the TargetCheck inside
-            // that call does not yet count this victim.
-            ForceObj(80f, Obj.gameObject, true);
+            // Count_People is raised before ForceObj, as for the other kinds, so the TargetCheck
+            // inside that call counts this victim.
             Count_People++;
             if (CityTaskScript.myScript.Count_People > 0 )
             {
@@ -534,6 +533,7 @@ public class DinoCollider : MonoBehaviour
                     CheckDataObj(CityTaskScript.myScript.TickObj_People, CityTaskScript.myScript.TickObj_People.transform.GetChild(0).GetComponent<Text>(), Count_People, CityTaskScript.myScript.Count_People, peopleData);
                 }
             }
+            ForceObj(80f, Obj.gameObject, true);
         }
         if (Obj.gameObject.tag == "dessertObjects" && Obj.gameObject.GetComponent<Rigidbody>() == null)
         {

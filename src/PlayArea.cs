@@ -177,6 +177,8 @@ public class PlayArea : MonoBehaviour
 		DinoCollider.Is_LeveComplete = false;
 		LevelCompletePage.SetActive (true);
 		CheckUnLocks();
+		// The level reward the menu promises: level x 300 coins.
+		PlayerPrefs.SetInt(MyGameprefs.Coinns, PlayerPrefs.GetInt(MyGameprefs.Coinns) + PlayerPrefs.GetInt(MyGameprefs.Current1Level) * 300);
     Invoke("levelConpleteAdd", 0.5f);
 	}
     void levelConpleteAdd()
