@@ -12,11 +12,5 @@ namespace UnityEngine.Advertisements {
 			LastShown = placementId;
 			ShownCount++;
 		}
-
-		// Called by the engine stand-in's Host.Reset between tests.
-		public static void Reset() {
-			LastShown = null;
-			ShownCount = 0;
-		}
 	}
 }

@@ -11,9 +11,4 @@ public static class BillingService {
 		System.Console.WriteLine("[billing stand-in] purchase " + productId + ": " + (paid ? "paid" : "unpaid"));
 		if (onResult != null) onResult(productId, paid);
 	}
-
-	// Called by the engine stand-in's Host.Reset between tests.
-	public static void Reset() {
-		AnswerPaid = false;
-	}
 }

@@ -672,7 +672,7 @@ namespace UnityEngine
 		}
 
 		public static List<GameObject> Objects() { return objects.Where(g => !g.destroyed).ToList(); }
-		public static GameObject FindActive(string name) { return objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
+		public static GameObject FindActive(string name) { return objects.LastOrDefault(g => g.name == name && g.activeInHierarchy); }
 
 		public static void SetMousePosition(Vector3 position) { Input.mousePosition = position; }
 		public static void SetMouseButton(bool down)
