@@ -72,7 +72,7 @@ public static class Commands
 	/// <summary>The topmost active object of that name: the last made, as later UI draws over earlier.</summary>
 	static GameObject Find(string name)
 	{
-		GameObject g = Host.Objects().LastOrDefault(o => o.name == name && o.activeInHierarchy);
+		GameObject g = Host.FindActive(name);
 		if (g == null) Console.WriteLine("no active object named " + name);
 		return g;
 	}

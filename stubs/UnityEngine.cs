@@ -540,10 +540,7 @@ namespace UnityEngine
 		public static void LoadScene(string name)
 		{
 			pendingLoad = null;
-			foreach (GameObject go in objects.ToList()) Kill(go);
-			objects.Clear();
-			invokes.Clear();
-			destroys.Clear();
+			Clear();
 			if (!scenes.TryGetValue(name, out Action builder)) throw new ArgumentException("No scene named " + name);
 			Application.loadedLevelName = name;
 			building = true;
@@ -579,14 +576,16 @@ namespace UnityEngine
 		}
 
 		static bool Live(MonoBehaviour mb) { return !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy; }
-		static List<MonoBehaviour> Live() { return Behaviours(objects).Where(Live).ToList(); }
+		/// <summary>Every live behaviour, in the order their objects were made.</summary>
+		static List<MonoBehaviour> Live() { return objects.SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(Live).ToList(); }
+		/// <summary>The behaviours of the given objects and all their children.</summary>
 		static List<MonoBehaviour> Behaviours(IEnumerable<GameObject> roots)
 		{
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
 			foreach (GameObject go in roots.ToList())
 			{
 				list.AddRange(go.components.OfType<MonoBehaviour>());
-				if (roots != objects) list.AddRange(Behaviours(go.transform.children.Select(t => t.gameObject)));
+				list.AddRange(Behaviours(go.transform.children.Select(t => t.gameObject)));
 			}
 			return list;
 		}
@@ -641,6 +640,13 @@ namespace UnityEngine
 			else obj.destroyed = true;
 		}
 
+		/// <summary>Destroys every object of the scene, with what was invoked or due to be destroyed.</summary>
+		static void Clear()
+		{
+			foreach (GameObject go in objects.ToList()) Kill(go);
+			objects.Clear(); invokes.Clear(); destroys.Clear();
+		}
+
 		static void Kill(GameObject go)
 		{
 			go.destroyed = true;
@@ -671,7 +677,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		public static List<GameObject> Objects() { return objects.Where(g => !g.destroyed).ToList(); }
+		public static List<GameObject> Objects() { return objects.ToList(); }
 		public static GameObject FindActive(string name) { return objects.LastOrDefault(g => g.name == name && g.activeInHierarchy); }
 
 		public static void SetMousePosition(Vector3 position) { Input.mousePosition = position; }
@@ -685,15 +691,19 @@ namespace UnityEngine
 
 		public static void Collide(GameObject a, GameObject b)
 		{
-			foreach (MonoBehaviour mb in a.components.OfType<MonoBehaviour>().ToList()) if (!mb.destroyed && a.activeInHierarchy) Send(mb, "OnCollisionEnter", new Collision(b));
-			foreach (MonoBehaviour mb in b.components.OfType<MonoBehaviour>().ToList()) if (!mb.destroyed && b.activeInHierarchy) Send(mb, "OnCollisionEnter", new Collision(a));
+			Touch(a, b);
+			Touch(b, a);
+		}
+		static void Touch(GameObject go, GameObject other)
+		{
+			foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList()) if (!mb.destroyed && go.activeInHierarchy) Send(mb, "OnCollisionEnter", new Collision(other));
 		}
 
 		/// <summary>A fresh run: no objects, scenes, saved values or input, and the game's statics as at start.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in objects.ToList()) Kill(go);
-			objects.Clear(); invokes.Clear(); destroys.Clear(); scenes.Clear(); Errors.Clear();
+			Clear();
+			scenes.Clear(); Errors.Clear();
 			pendingLoad = null; Frame = 0; now = 0; Time.timeScale = 1;
 			Application.loadedLevelName = "";
 			PlayerPrefs.DeleteAll();
