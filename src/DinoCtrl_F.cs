@@ -2,27 +2,18 @@ using UnityEngine;
 
 /// <summary>
 /// The forest scene's dino controller (the scene is never loaded: MenuScript.CheckTheme always
-/// picks "GamePlay").
+/// picks "GamePlay"), so it holds only what PlayArea calls.
 /// </summary>
 public class DinoCtrl_F : MonoBehaviour {
 
 	public static DinoCtrl_F myScript;
 
-	public float Speed = 10;
-
-	bool Is_Idle = false;
-
 	void Awake () {
 		myScript = this;
 	}
 
-	void Update () {
-		if(Is_Idle)
-			return;
-		transform.Translate(new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical")) * Speed * Time.deltaTime);
-	}
-
+	// Stops the controller once the level is won or lost.
 	public void MakeIdle () {
-		Is_Idle = true;
+		enabled = false;
 	}
 }
