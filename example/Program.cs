@@ -3,14 +3,24 @@ using System.Globalization;
 using UnityEngine;
 
 /// <summary>
-/// The start: registers the scenes, loads "Menu" as the engine loads a game's first scene, runs one
-/// frame, then plays the commands read from standard input, one a line, until it ends.
+/// The start: takes the device's screen size (WIDTH HEIGHT, optional), registers the scenes, loads
+/// "Menu" as the engine loads a game's first scene, runs one frame, then plays the commands read from
+/// standard input, one a line, until it ends.
 /// </summary>
 public static class Program
 {
-	public static void Main()
+	public static void Main(string[] args)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+		if (args.Length > 0)
+		{
+			if (args.Length == 2 && int.TryParse(args[0], out int width) && int.TryParse(args[1], out int height) && width > 0 && height > 0)
+			{
+				Screen.width = width;
+				Screen.height = height;
+			}
+			else Console.WriteLine("The screen size is two whole numbers, WIDTH HEIGHT; kept " + Screen.width + " x " + Screen.height + ".");
+		}
 		Scenes.Register();
 		Host.LoadScene("Menu");
 		Host.RunFrames(1);
