@@ -31,17 +31,19 @@ public class DinoController : MonoBehaviour {
 	}
 
 	void Update () {
-		if(Is_Idle)
+		// The fail popup holds the dino only while Is_LevelFail is set; watchVideoContinue clears it.
+		if(Is_Idle || GameTimerHandler.myScript.Is_LevelFail)
 			return;
 		DinoMovement = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical")) * Speed;
 		transform.Translate(DinoMovement * Time.deltaTime);
 	}
 
 	/// <summary>
-	/// Stops the dino for good once the level is won or lost; input is ignored from then on.
+	/// Stops the dino: for good once the level is won; on a fail, while GameTimerHandler.Is_LevelFail
+	/// holds, so that it moves again in the minute that watchVideoContinue gives.
 	/// </summary>
 	public void MakeIdle () {
-		Is_Idle = true;
+		Is_Idle = DinoCollider.Is_LeveComplete;
 		DinoMovement = Vector3.zero;
 	}
 }

@@ -262,9 +262,13 @@ public class LevelFlowTests : Play
 	{
 		StartLevel(2);
 		TimeLeft(0.5f);
-		Do("wait 1", "click WatchVideo");
+		Do("wait 1", "move 1 0", "wait 0.5");
+		Assert.Equal(0f, Find("PlayerDino").transform.position.x);
+		Do("click WatchVideo");
 		Assert.False(Shown("PopUpLevelFail"));
 		Assert.Equal(60f, GameTimerHandler.myScript.mf_LevelCompleteTimer, 0);
+		Do("wait 1", "move 0 0");
+		Assert.True(Find("PlayerDino").transform.position.x > 9f);
 		TimeLeft(0.5f);
 		Do("wait 1");
 		Assert.True(Shown("PopUpLevelFail"));
