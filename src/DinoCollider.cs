@@ -188,8 +188,6 @@ public class DinoCollider : MonoBehaviour
             Count_Tree++;
             ScoreInGame += 5;
             Text_Up.myScript.TextUpClone2(5, Obj.transform.position);
-            // The palm shows the +5 popup twice, but only 5 is added to the score.
-            Text_Up.myScript.TextUpClone2(5, Obj.transform.position);
             if (CityTaskScript.myScript.Count_Tree > 0 )
             {
                 if (Count_Tree <= CityTaskScript.myScript.Count_Tree)

@@ -43,8 +43,8 @@ public class PeopleRunning : MonoBehaviour
 	}
 	void ONBack()
 	{
-		// Negating Y mirrors the facing, e.g. 90 becomes -90; a Y of 0 does not change the facing.
-		transform.localEulerAngles = new Vector3(transform.localEulerAngles.x,transform.localEulerAngles.y*(-1),transform.localEulerAngles.z);
+		// A half turn on Y, e.g. 90 becomes 270 and 0 becomes 180, so its back is the way it came.
+		transform.localEulerAngles = new Vector3(transform.localEulerAngles.x,transform.localEulerAngles.y+180,transform.localEulerAngles.z);
 		Is_MoveFront =false;
 		Is_MoveBack =true;
 		Invoke("ONForward",10f);

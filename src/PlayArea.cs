@@ -253,9 +253,9 @@ public class PlayArea : MonoBehaviour
 		}
 		else
 		{
-			if (ForestTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt (MyGameprefs.UnLckLevels2))
+			if (ForestTaskScript.myScript.CurrentLevel == PlayerPrefs.GetInt (MyGameprefs.UnLckLevels2))
 			{
-				PlayerPrefs.SetInt (MyGameprefs.UnLckLevels1, PlayerPrefs.GetInt (MyGameprefs.Current2Level)+1);
+				PlayerPrefs.SetInt (MyGameprefs.UnLckLevels2, PlayerPrefs.GetInt (MyGameprefs.Current2Level)+1);
 				print(" "+ForestTaskScript.myScript.CurrentLevel );
 			}
 		}

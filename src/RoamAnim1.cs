@@ -188,11 +188,11 @@ public class RoamAnim1 : MonoBehaviour {
 
 			if(TowardsDino){
 				
-				TowardsDino = true;
+				TowardsDino = false;
 				
 			}else {
 				
-				TowardsDino = false;
+				TowardsDino = true;
 				
 			}
 			

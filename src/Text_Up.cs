@@ -51,7 +51,7 @@ public class Text_Up : MonoBehaviour {
 			// The viewport point (0 to 1 range) is used directly as the position.
 			Clone = Instantiate(MainText, Camera.main.WorldToViewportPoint(Pos),Quaternion.identity) as GameObject;
 			Clone.gameObject.SetActive(true);
-			Clone.GetComponent<GUIText>().text = "+1";
+			Clone.GetComponent<GUIText>().text = "+"+String_ToShow;
 			// Font size follows screen width with integer division: 1080 px gives 1080/35 = 30.
 			Clone.GetComponent<GUIText>().fontSize = Screen.width/35;
 

@@ -132,6 +132,11 @@ public class SmashTests : Play
 		Assert.NotEqual(nearAt, near.position);
 		Assert.Equal(farAt, far.position);
 		Assert.Equal("WalkNew", near.GetComponent<Animation>().lastClip);
+		// A tree in its way turns it the other way.
+		GameObject tree = new GameObject("Tree");
+		tree.tag = "Tree";
+		Host.Collide(Find("Cow2"), tree);
+		Assert.True(Find("Cow2").GetComponent<RoamAnim1>().TowardsDino);
 		Do("hit Cow1");
 		Assert.Equal("DieNew", near.GetComponent<Animation>().lastClip);
 		Assert.False(near.GetChild(0).gameObject.activeSelf);
@@ -146,12 +151,14 @@ public class SmashTests : Play
 	public void People_WalkThirtySecondsTurnWalkBackTenAndDieWhenHit()
 	{
 		EnterGame(2);
-		Transform person = Find("Person2").transform;
+		Transform person = Find("Person2").transform, facingNorth = Find("Person3").transform;
+		facingNorth.localEulerAngles = Vector3.zero;
 		float x = person.position.x;
 		Do("wait 10");
 		Assert.Equal(x + 20, person.position.x, 0);
 		Do("wait 20.5");
 		Assert.Equal(270f, person.localEulerAngles.y, 1);
+		Assert.Equal(180f, facingNorth.localEulerAngles.y, 1);
 		// Turned to 270, its back is the way it came: it walks on 2 a second, then forward the other way.
 		x = person.position.x;
 		Do("wait 5");
@@ -173,6 +180,8 @@ public class SmashTests : Play
 		Do("hit Car1");
 		GameObject popup = Find("PlusText2(Clone)");
 		Assert.Equal("+30", popup.GetComponent<GUIText>().text);
+		Text_Up.myScript.TextUpClone(Find("TargetDone").GetComponent<GUIText>(), 5, Vector3.zero);
+		Assert.Equal("+5", Find("PlusText1(Clone)").GetComponent<GUIText>().text);
 		Do("wait 1.1");
 		Assert.Equal(0f, popup.GetComponent<GUIText>().color.a, 2);
 		Assert.Equal(0.925f, popup.transform.localPosition.y, 2);
