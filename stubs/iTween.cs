@@ -102,16 +102,16 @@ public class iTween : MonoBehaviour {
 		switch (kind) {
 			case Kind.MoveTo:
 			case Kind.MoveFrom:
-				SetPosition(Lerp(fromVec, toVec, e));
+				SetPosition(Vector3.Lerp(fromVec, toVec, e));
 				break;
 			case Kind.ScaleFrom:
-				transform.localScale = Lerp(fromVec, toVec, e);
+				transform.localScale = Vector3.Lerp(fromVec, toVec, e);
 				break;
 			case Kind.FadeTo:
-				SetAlpha(Lerp(fromValue, toValue, e));
+				SetAlpha(Mathf.Lerp(fromValue, toValue, e));
 				break;
 			case Kind.ValueTo:
-				CallUpdate(Lerp(fromValue, toValue, e));
+				CallUpdate(Mathf.Lerp(fromValue, toValue, e));
 				break;
 		}
 	}
@@ -122,12 +122,6 @@ public class iTween : MonoBehaviour {
 			case EaseType.easeOutQuad: return t * (2f - t);
 			default: return t;
 		}
-	}
-
-	static float Lerp(float a, float b, float t) { return a + (b - a) * t; }
-
-	static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
-		return new Vector3(Lerp(a.x, b.x, t), Lerp(a.y, b.y, t), Lerp(a.z, b.z, t));
 	}
 
 	// The given x/y/z replace those axes of the point; the others stay.
