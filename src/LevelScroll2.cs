@@ -19,7 +19,7 @@ public class LevelScroll2 : MonoBehaviour {
 
     bool Is_OnTexture;
 
-	float Diff_Y;
+	float Diff_X;
 
 	float Init_X;
 
@@ -69,14 +69,14 @@ public class LevelScroll2 : MonoBehaviour {
 
 			if(MouseClickDown && Is_OnTexture){
 
-				Diff_Y = Input.mousePosition.x - Init_X;
+				Diff_X = Input.mousePosition.x - Init_X;
 				
 				Init_X = Input.mousePosition.x;
 				
 				// Example: a 50-pixel drag gives Offset 0.05, times SpeedScroll per frame.
-				Offset = Diff_Y * 0.001f;
+				Offset = Diff_X * 0.001f;
 				
-				if(Diff_Y < 0.1f && Diff_Y > -0.1f)
+				if(Diff_X < 0.1f && Diff_X > -0.1f)
 				{
 					
 					isMoving = false;
