@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Counts the level down and starts win, time-up or fail screens exactly once, guarded by Is_Temp1.
+/// Counts the level down and starts win, time-up or fail screens exactly once, guarded by Is_EndHandled.
 /// </summary>
 public class GameTimerHandler : MonoBehaviour {
 	
@@ -11,7 +11,7 @@ public class GameTimerHandler : MonoBehaviour {
 	[SerializeField]
 	public float mf_LevelCompleteTimer = 180;
 	
-	private float _fColorChnageTime = 1.0f, _fColorChnageTimeCu = 1.0f;
+	private float _fColorChangeTime = 1.0f, _fColorChangeTimeCu = 1.0f;
 	
 	private float waitTimer;
 
@@ -31,7 +31,7 @@ public class GameTimerHandler : MonoBehaviour {
 	
 	public bool Is_LevelFail;
 	
-	private bool Is_Temp1, tempLevelComplete;
+	private bool Is_EndHandled, Is_TargetsDone;
 	
 	public float gameMode;
 
@@ -47,7 +47,7 @@ public class GameTimerHandler : MonoBehaviour {
 	void Start () {
 		
 		// min and sec are still zero here, so the timer reads 00 : 00 until the first Update.
-		TimerTxt.text = string.Empty + min.ToString("00") +" : "+sec.ToString("00");
+		TimerTxt.text = min.ToString("00") +" : "+sec.ToString("00");
 		
 		gameMode = PlayerPrefs.GetInt(MyGameprefs.GameMode);
 		
@@ -63,15 +63,15 @@ public class GameTimerHandler : MonoBehaviour {
 
         Is_LevelFail = false;
 
-        Is_Temp1 = false;
+        Is_EndHandled = false;
 		
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		// Once tempLevelComplete is set, the clock stops for the rest of the level.
-		if (mf_LevelCompleteTimer > 0f && PlayArea.mYScript.Is_GameStarted && !tempLevelComplete) {
+		// Once Is_TargetsDone is set, the clock stops for the rest of the level.
+		if (mf_LevelCompleteTimer > 0f && PlayArea.mYScript.Is_GameStarted && !Is_TargetsDone) {
 
             mf_LevelCompleteTimer -= Time.deltaTime;
 			
@@ -81,9 +81,9 @@ public class GameTimerHandler : MonoBehaviour {
 
             if((DinoCollider.Is_LeveComplete || mf_LevelCompleteTimer <= 0) && !Is_LevelFail){
 
-                    if(DinoCollider.Is_LeveComplete && !Is_Temp1){
+                    if(DinoCollider.Is_LeveComplete && !Is_EndHandled){
 						
-						Debug.Log("check complete...  "+DinoCollider.Is_LeveComplete +" ::: "+mf_LevelCompleteTimer +" :: "+Is_Temp1);
+						Debug.Log("check complete...  "+DinoCollider.Is_LeveComplete +" ::: "+mf_LevelCompleteTimer +" :: "+Is_EndHandled);
 
                         Obj.GetComponent<PlayArea>().LevelCompleteIn();
 						
@@ -91,9 +91,9 @@ public class GameTimerHandler : MonoBehaviour {
 								// handled.
 								PlayerPrefs.SetInt(MyGameprefs.TotalScore,PlayerPrefs.GetInt(MyGameprefs.LevelScore)+PlayerPrefs.GetInt(MyGameprefs.TotalScore));
 								
-						Is_Temp1 = true;
+						Is_EndHandled = true;
 					
-					}else if(!DinoCollider.Is_LeveComplete && !Is_Temp1){
+					}else if(!DinoCollider.Is_LeveComplete && !Is_EndHandled){
 						
 						// In arcade mode running out of time counts as time-up and still banks the
 						// score; other modes fail without it.
@@ -106,7 +106,7 @@ public class GameTimerHandler : MonoBehaviour {
 						
 						Is_LevelFail = true;
 						
-						Is_Temp1 = true;
+						Is_EndHandled = true;
 							
 						}else{
 							
@@ -115,7 +115,7 @@ public class GameTimerHandler : MonoBehaviour {
 						
 						Is_LevelFail = true;
 						
-						Is_Temp1 = true;
+						Is_EndHandled = true;
 						
 						}
 						
@@ -123,15 +123,15 @@ public class GameTimerHandler : MonoBehaviour {
 				
 			}else if(CityTaskScript.myScript.TargetCountDone == CityTaskScript.myScript.TargetCount && !Is_LevelFail && gameMode != 1){
 
-                tempLevelComplete = true;
+                Is_TargetsDone = true;
 				
-				if(DinoCollider.Is_LeveComplete && !Is_Temp1){
+				if(DinoCollider.Is_LeveComplete && !Is_EndHandled){
 					
 					Obj.GetComponent<PlayArea>().LevelCompleteIn();
 					
 					PlayerPrefs.SetInt(MyGameprefs.TotalScore,PlayerPrefs.GetInt(MyGameprefs.LevelScore)+PlayerPrefs.GetInt(MyGameprefs.TotalScore));
 					
-					Is_Temp1 = true;
+					Is_EndHandled = true;
 					
 				}
 				
@@ -147,7 +147,7 @@ public class GameTimerHandler : MonoBehaviour {
         if(min <= 0 && sec<= 5){
             TimerTxt.text = "<color=#FF0000FF>" + min.ToString("00") + " : " + sec.ToString("00") + "</color>";
         }else{
-		TimerTxt.text = string.Empty + min.ToString("00") +" : "+sec.ToString("00");
+		TimerTxt.text = min.ToString("00") +" : "+sec.ToString("00");
 
         }
 	
