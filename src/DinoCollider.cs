@@ -89,10 +89,10 @@ public class DinoCollider : MonoBehaviour
     /// A new AudioSource is added to the hit object on every call and never removed. The clip plays
     /// from the object's position.
     /// </summary>
-    void AddSound(GameObject Obj, AudioClip aa)
+    void AddSound(GameObject Obj, AudioClip clip)
     {
         AudioSource _audio = Obj.gameObject.AddComponent<AudioSource>();
-        _audio.clip = aa;
+        _audio.clip = clip;
         _audio.Play();
     }
 
@@ -137,7 +137,7 @@ public class DinoCollider : MonoBehaviour
                 if (Count_Electricpole <= CityTaskScript.myScript.Count_Electricpole)
                 {
                     CityTaskScript.myScript.TargetCountDone++;
-                    CheckDataObj(CityTaskScript.myScript.TickObj_Electricpole, CityTaskScript.myScript.TickObj_Electricpole.transform.GetChild(0).GetComponent<Text>(), Count_Electricpole, CityTaskScript.myScript.Count_Electricpole, Electrcpoledata); ;
+                    CheckDataObj(CityTaskScript.myScript.TickObj_Electricpole, CityTaskScript.myScript.TickObj_Electricpole.transform.GetChild(0).GetComponent<Text>(), Count_Electricpole, CityTaskScript.myScript.Count_Electricpole, Electrcpoledata);
                 }
             }
             ForceObj(150f, Obj.gameObject);
@@ -742,7 +742,7 @@ public class DinoCollider : MonoBehaviour
             // The push is the dino's current movement vector scaled by speed. If DinoMovement is
             // (0, 0, 2) and speed is 100, the force is (0, 0, 200), and a standing dino gives no
             // push at all.
-            obj.GetComponent<Rigidbody>().AddForce(new Vector3(DinoController.myScript.DinoMovement.x, DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z) * speed);
+            obj.GetComponent<Rigidbody>().AddForce(DinoController.myScript.DinoMovement * speed);
             // The Rigidbody is removed after 3 seconds, which leaves the object static again. Its
             // tag stays "SecondHit", so a later contact finds no Rigidbody and pushes it again
             // with speed 60 but scores nothing.
@@ -773,25 +773,24 @@ public class DinoCollider : MonoBehaviour
     }
 
     /// <summary>
-    /// TickObk is only checked for null. TextObj is read from its first child by the caller before
-    /// this runs, so a null TickObk already throws in the caller. When the count reaches the goal,
+    /// TickObj is only checked for null. TextObj is read from its first child by the caller before
+    /// this runs, so a null TickObj already throws in the caller. When the count reaches the goal,
     /// the label turns green and says "Task Completed".
     /// </summary>
-    void CheckDataObj(GameObject TickObk, Text TextObj, int remainCount, int mainCount , string Mdata)
+    void CheckDataObj(GameObject TickObj, Text TextObj, int doneCount, int goalCount , string Mdata)
     {
-        if (TickObk != null && remainCount >= mainCount)
+        if (TickObj != null && doneCount >= goalCount)
         {
             TextObj.color = Color.green;
             TextObj.text = "Task Completed";
         }
-        else if(TickObk != null && remainCount < mainCount)
+        else if(TickObj != null && doneCount < goalCount)
         {
             // On the first counted hit the whole label text is taken as the prefix. Later hits
             // keep the part before the first ':'. For example, "Trees" becomes "Trees: 1/3", then
             // "Trees: 2/3". Mdata is a by-value copy, so the field passed in never changes.
-            Mdata = remainCount == 1 ? TextObj.text : TextObj.text.Split(':')[0];
-            string TempSt = remainCount + "/" + mainCount;
-            TextObj.text =Mdata + ": " +TempSt;
+            Mdata = doneCount == 1 ? TextObj.text : TextObj.text.Split(':')[0];
+            TextObj.text =Mdata + ": " + doneCount + "/" + goalCount;
         }
     }
 
