@@ -582,13 +582,13 @@ public class MenuScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Shows only the chosen dinosaur; Dinosaurs needs 10 entries, and countt outside 0..9 hides
+	/// Shows only the chosen dinosaur; Dinosaurs needs 10 entries, and count outside 0..9 hides
 	/// all of them.
 	/// </summary>
-	public void DinoSelection(int countt)
+	public void DinoSelection(int count)
 	{
 		
-		DinoCount = countt;
+		DinoCount = count;
 		for (int i = 0; i <= 9; i++) 
 		{
 			if(i == DinoCount)
@@ -685,17 +685,17 @@ public class MenuScript : MonoBehaviour {
 
 
 	/// <summary>
-	/// ccl is a 1-based level number; MissionsInLevel[ccl-1] must exist and have at least 4
+	/// level is 1-based; MissionsInLevel[level-1] must exist and have at least 4
 	/// MissionData strings.
 	/// </summary>
-	void TasksinLevel(int ccl)
+	void TasksinLevel(int level)
 	{
 		print("aaa");
 		TotalTasksInlevels = 0;
 		
 		for (int i = 0; i < 4; i++) 
 		{
-			Missions_level[i].text = myScript.MissionsInLevel[ccl-1].MissionData[i];
+			Missions_level[i].text = myScript.MissionsInLevel[level-1].MissionData[i];
 			// Only non-empty missions are counted, so TotalTasksInlevels ranges from 0 to 4.
 			if(Missions_level[i].text==string.Empty)
 			{
@@ -707,7 +707,7 @@ public class MenuScript : MonoBehaviour {
 			}
 		}
 		// Reward grows linearly with the level: level 3 shows 900 coins.
-		Levelreward_txt.text = "Level Reward <color=#FF0000FF> "+((ccl)*300) +"</color> coins";
+		Levelreward_txt.text = "Level Reward <color=#FF0000FF> "+(level*300) +"</color> coins";
 		
 	}
 }

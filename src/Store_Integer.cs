@@ -101,9 +101,9 @@ public class Store_Integer : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The index is passed straight through to the purchase manager.
+	/// The store slot is passed straight through to the purchase manager.
 	/// </summary>
-	public void BuyInapp(int _count){
-		Btm_IABManager.mee.BUY(_count);
+	public void BuyInapp(int _slot){
+		Btm_IABManager.mee.BUY(_slot);
 	}
 }

@@ -27,14 +27,14 @@ public class Text_Up : MonoBehaviour {
 
 	}
 
-	public void TextUp(GUIText Text_Source, int String_ToShow){
+	public void TextUp(GUIText Text_Source, int Amount_ToShow){
 
 		if(Text_Source!=null){
 			// The source's local x and y become this world position with z 50, so the popup starts
 			// over the source text.
 			this.transform.position =  new Vector3((Text_Source.transform.localPosition.x),(Text_Source.transform.localPosition.y),50) ; 
 			iTween.FadeTo(gameObject, iTween.Hash("alpha",1,"time",0,"delay",0,"easetype",iTween.EaseType.linear));
-			GetComponent<GUIText>().text = "+"+String_ToShow.ToString();
+			GetComponent<GUIText>().text = "+"+Amount_ToShow.ToString();
 			iTween.FadeTo(gameObject, iTween.Hash("alpha",0,"time",1,"delay",0.1,"easetype",iTween.EaseType.linear));
 			// The y target is read after the reposition above, so it rises 0.055 above the new
 			// spot.
@@ -44,14 +44,14 @@ public class Text_Up : MonoBehaviour {
 
 	}
 
-	public void TextUpClone(GUIText Text_Source, int String_ToShow, Vector3 Pos){
+	public void TextUpClone(GUIText Text_Source, int Amount_ToShow, Vector3 Pos){
 		
 		if(Text_Source!=null){
 
 			// The viewport point (0 to 1 range) is used directly as the position.
 			Clone = Instantiate(MainText, Camera.main.WorldToViewportPoint(Pos),Quaternion.identity) as GameObject;
 			Clone.gameObject.SetActive(true);
-			Clone.GetComponent<GUIText>().text = "+"+String_ToShow;
+			Clone.GetComponent<GUIText>().text = "+"+Amount_ToShow;
 			// Font size follows screen width with integer division: 1080 px gives 1080/35 = 30.
 			Clone.GetComponent<GUIText>().fontSize = Screen.width/35;
 
@@ -59,11 +59,11 @@ public class Text_Up : MonoBehaviour {
 		
 	}
 
-	public void TextUpClone2(int String_ToShow, Vector3 Pos){
+	public void TextUpClone2(int Amount_ToShow, Vector3 Pos){
 	
 		Clone2 = Instantiate(MainText2, Camera.main.WorldToViewportPoint(Pos),Quaternion.identity) as GameObject;
 		Clone2.gameObject.SetActive(true);
-		Clone2.GetComponent<GUIText>().text = "+"+String_ToShow;
+		Clone2.GetComponent<GUIText>().text = "+"+Amount_ToShow;
 		Clone2.GetComponent<GUIText>().fontSize = Screen.width/35;
 		
 	}
