@@ -16,10 +16,9 @@ public class SwipeHandler : MonoBehaviour {
 	public Camera bigMapView;
 	public Camera bigMap2View;
 	
-	private Vector3 offset;
 	private Vector3 currentStartPosition;
 	
-	private Vector3 curScreenPoint;
+	private Vector3 dragOffset;
 
 	void Start(){
 		// Drag speed follows zoom, so size 250 gives 5 per axis unit here. After a zoom press the
@@ -54,8 +53,7 @@ public class SwipeHandler : MonoBehaviour {
 	{
 		if(Input.GetMouseButtonDown(0)){
 			currentStartPosition = bigMapView.transform.position;
-			offset = bigMapView.transform.position;
-			curScreenPoint=Vector3.zero;
+			dragOffset=Vector3.zero;
 		}
 		
 		// Movement applies only while GamePlayScript.dragBegin is set. The press above still
@@ -64,9 +62,8 @@ public class SwipeHandler : MonoBehaviour {
 		{  
 			// Mouse X and Y map to -x and -z, so the camera slides on the ground plane opposite
 			// the drag. The total restarts at each press.
-			curScreenPoint += new Vector3(-Input.GetAxis("Mouse X"), 0, -Input.GetAxis("Mouse Y")) * SwipeSpeed;
-			Vector3 EndPosition = offset + curScreenPoint;
-			bigMapView.transform.position = EndPosition;
+			dragOffset += new Vector3(-Input.GetAxis("Mouse X"), 0, -Input.GetAxis("Mouse Y")) * SwipeSpeed;
+			bigMapView.transform.position = currentStartPosition + dragOffset;
 		}
 	}
 }
