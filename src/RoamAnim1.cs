@@ -52,33 +52,33 @@ public class RoamAnim1 : MonoBehaviour {
 				if(TowardsDino && !Is_ToFixAngle){
 
 					
-					Move();
+					MoveBack();
 
 					
 				}else if(Is_ToFixAngle && TowardsDino){
 
 					
-					Move1();
+					MoveForward();
 
 					
 				}else if(!TowardsDino && Is_ToFixAngle){
 
 					
-					Move1();
+					MoveForward();
 
 					
 				}else {
 
 					
-					Move();
+					MoveBack();
 
 					
 				}
 				
 				if(Is_Hunt){
 					
-					// SpeedToLook can be raised up to three times per frame here (this branch plus
-					// the one below), about 0.03 per frame, and stops rising once it passes 2.0.
+					// SpeedToLook is raised twice per frame here (this branch plus
+					// the one below), about 0.02 per frame, and stops rising once it passes 2.0.
 					if(SpeedToLook <= 2.0f)
 						
 					SpeedToLook += 0.01f;
@@ -116,7 +116,7 @@ public class RoamAnim1 : MonoBehaviour {
 		
 	}
 	
-	void Move(){
+	void MoveBack(){
 				
 		// Back moves away from the facing direction, so after LookAt toward the dinosaur this
 		// makes the animal flee.
@@ -124,7 +124,7 @@ public class RoamAnim1 : MonoBehaviour {
 		
 	}
 	
-	void Move1(){
+	void MoveForward(){
 				
 		Animal1.transform.Translate(Vector3.forward*Time.deltaTime*Animal1Speed);
 		
