@@ -47,10 +47,10 @@ public class GUIFixerArray : MonoBehaviour
 
     }
 
-    void GuiTextureSizer(GUITexture GUITextureName)
+    void GuiTextureSizer(GUITexture guiTexture)
     {
         // Example: a 256x128 texture on 1920x1200 becomes 384x192 pixels.
-        GUITextureName.pixelInset = new Rect(0, 0, Screen.width * (GUITextureName.texture.width / GUIPageWidth), Screen.height * (GUITextureName.texture.height / GUIPageHeight));
+        guiTexture.pixelInset = new Rect(0, 0, Screen.width * (guiTexture.texture.width / GUIPageWidth), Screen.height * (guiTexture.texture.height / GUIPageHeight));
     }
 
 }

@@ -60,11 +60,11 @@ public class GUIFixerNew : MonoBehaviour
 
     }
 
-    void GuiTextureSizer(GUITexture GUITextureName)
+    void GuiTextureSizer(GUITexture guiTexture)
     {
         // Division is in float because the page size is float, so small textures do not round to
         // zero.
-        GUITextureName.pixelInset = new Rect(0, 0, Screen.width * (GUITextureName.texture.width / GUIPageWidth), Screen.height * (GUITextureName.texture.height / GUIPageHeight));
+        guiTexture.pixelInset = new Rect(0, 0, Screen.width * (guiTexture.texture.width / GUIPageWidth), Screen.height * (guiTexture.texture.height / GUIPageHeight));
     }
 
 }

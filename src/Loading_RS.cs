@@ -44,9 +44,9 @@ public class Loading_RS : MonoBehaviour {
 	}
 
 
-    void GuiTextureResizer(GUITexture guiTextureName, float textureWidth, float textureHeight){
+    void GuiTextureResizer(GUITexture guiTexture, float textureWidth, float textureHeight){
 
-        guiTextureName.pixelInset = new Rect(0, 0, Screen.width*(textureWidth/buildTextureWidth), Screen.height*(textureHeight/buildTextureHeight));
+        guiTexture.pixelInset = new Rect(0, 0, Screen.width*(textureWidth/buildTextureWidth), Screen.height*(textureHeight/buildTextureHeight));
 
     }
 }
