@@ -12,7 +12,7 @@ public class GamePlayScript : MonoBehaviour {
 	
 	public static GamePlayScript mee;
 
-    bool MissionsOped = false;
+    bool MissionsOpened = false;
 
     public Image[] MissionsObj_ui;
 
@@ -41,7 +41,7 @@ public class GamePlayScript : MonoBehaviour {
 			
 		}else{
 			
-			MissonMode();
+			MissionMode();
 			
 		}
 		
@@ -67,7 +67,7 @@ public class GamePlayScript : MonoBehaviour {
 		
 	}
 	
-	void MissonMode(){
+	void MissionMode(){
 		
 		print("Game In Misson Mode");
      
@@ -93,15 +93,15 @@ public class GamePlayScript : MonoBehaviour {
     public void Mission_btn(GameObject _refObj){
 
         // Toggles the mission panel between local y 150 and 18 with a half-second tween.
-        if (!MissionsOped){
+        if (!MissionsOpened){
 			
-            MissionsOped = true;
+            MissionsOpened = true;
 			
 			iTween.MoveTo(_refObj,iTween.Hash("y",150,"time",0.5f,"islocal",true));
 			
-        }else if(MissionsOped){
+        }else if(MissionsOpened){
 			
-            MissionsOped = false;
+            MissionsOpened = false;
 			
 			iTween.MoveTo(_refObj,iTween.Hash("y",18,"time",0.5f,"islocal",true));
 			

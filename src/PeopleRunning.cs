@@ -17,13 +17,13 @@ public class PeopleRunning : MonoBehaviour
 	void Update () 
 	{
 		if(Is_MoveFront)
-			ForawardMove();
+			ForwardMove();
 		else if(Is_MoveBack)
 			BackwardMove();
 		
 	}
 
-	void ForawardMove()
+	void ForwardMove()
 	{
 		// 2 units per second along local forward, independent of frame rate.
 		transform.Translate(Vector3.forward*Time.deltaTime*2);

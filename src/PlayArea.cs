@@ -179,9 +179,9 @@ public class PlayArea : MonoBehaviour
 		CheckUnLocks();
 		// The level reward the menu promises: level x 300 coins.
 		PlayerPrefs.SetInt(MyGameprefs.Coinns, PlayerPrefs.GetInt(MyGameprefs.Coinns) + PlayerPrefs.GetInt(MyGameprefs.Current1Level) * 300);
-    Invoke("levelConpleteAdd", 0.5f);
+    Invoke("levelCompleteAdd", 0.5f);
 	}
-    void levelConpleteAdd()
+    void levelCompleteAdd()
   {
     // Uses the level minus one because CheckUnLocks may already have moved progress forward.
     GameConfigs2018.mee.showRotationAds(PlayerPrefs.GetInt(MyGameprefs.Current1Level) - 1, AdsPageType.lc, false);
